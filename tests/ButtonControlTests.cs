@@ -1,8 +1,9 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
+using WITH.Control;
 using Xunit;
 
-namespace WITH.Control.Tests
+namespace ControlTests
 {
     public class ButtonControlTests
     {
@@ -21,6 +22,38 @@ namespace WITH.Control.Tests
             button.__ButtonType = BUTTON_WORK_TYPE.CLOSE;
             Assert.Equal("CLOSE", button.Text);
             Assert.Equal(9, button.ImageIndex);
+            Assert.Same(images[9], button.Image);
+        }
+
+        [Fact]
+        public void EtcSetsItsCaptionAndImageUriOnlyOnce()
+        {
+            var blank = new ButtonControl();
+            blank.__ButtonType = BUTTON_WORK_TYPE.ETC;
+            Assert.Equal("", blank.Text);
+            Assert.Equal("", blank.ImageOptions.ImageUri.Uri);
+
+            var button = new ButtonControl { Text = "Run" };
+            button.__ButtonType = BUTTON_WORK_TYPE.ETC;
+            Assert.Equal("ETC", button.Text);
+            Assert.Equal(";Size16x16;GrayScaled", button.ImageOptions.ImageUri.Uri);
+
+            // Once the uri is set, ETC leaves a later caption alone.
+            button.Text = "Run";
+            button.__ButtonType = BUTTON_WORK_TYPE.ETC;
+            Assert.Equal("Run", button.Text);
+        }
+
+        [Fact]
+        public void CancelButtonClickSetsTheFormsDialogResult()
+        {
+            var button = new ButtonControl { DialogResult = DialogResult.Cancel };
+            using (var form = Ui.Show(button))
+            {
+                form.CancelButton = button;
+                Ui.Click(button);
+                Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            }
         }
     }
 }
