@@ -53,8 +53,8 @@ namespace WITH.Control
         
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
-            if (editValue is string) return "14:00";
-            else return "14:00";
+            if (editValue is string) return (string)editValue;
+            else return base.GetDisplayText(format, editValue);
         }
 
     }
