@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, false);
             item = CreateRepositoryItem();
             item.PropertiesChanged += delegate { RefreshView(); };
+            KeyDown += EditorKeyDown;
         }
 
         public RepositoryItem Properties { get { return item; } }
