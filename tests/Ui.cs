@@ -16,10 +16,10 @@ namespace ControlTests
         /// <summary>Shows a form holding the controls one under another, in tab order as given.</summary>
         public static Form Show(params Control[] controls)
         {
-            var form = new Form { ClientSize = new Size(400, 40 * controls.Length + 40) };
-            for (int i = 0; i < controls.Length; i++)
+            var form = new Form { ClientSize = new Size(400, 400) };
+            for (int i = 0, top = 10; i < controls.Length; top += controls[i++].Height + 10)
             {
-                controls[i].SetBounds(10, 10 + 40 * i, 300, controls[i].Height);
+                controls[i].Location = new Point(10, top);
                 controls[i].TabIndex = i;
                 form.Controls.Add(controls[i]);
             }
