@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,17 +28,22 @@ namespace ControlTests
             else Ui.Type(editor, editor is DateControl ? "2024-02-29" : editor is TimeControl ? "10:15" : "7");
         }
 
+        /// <summary>The ten editors of the IControlBase contract.</summary>
+        public static IEnumerable<object[]> Editors()
+        {
+            return new[] { typeof(TextControl), typeof(ButtonEditControl), typeof(CheckControl), typeof(ComboControl), typeof(DateControl),
+                typeof(MemoControl), typeof(NumberControl), typeof(RadioControl), typeof(TimeControl), typeof(TreeListLookUpEditControl) }
+                .Select(type => new object[] { type });
+        }
+
+        /// <summary>All but MemoControl, which leaves EnterMoveNextControl off.</summary>
+        public static IEnumerable<object[]> EditorsMovingOnEnter()
+        {
+            return Editors().Where(row => (Type)row[0] != typeof(MemoControl));
+        }
+
         [Theory]
-        [InlineData(typeof(TextControl))]
-        [InlineData(typeof(ButtonEditControl))]
-        [InlineData(typeof(CheckControl))]
-        [InlineData(typeof(ComboControl))]
-        [InlineData(typeof(DateControl))]
-        [InlineData(typeof(MemoControl))]
-        [InlineData(typeof(NumberControl))]
-        [InlineData(typeof(RadioControl))]
-        [InlineData(typeof(TimeControl))]
-        [InlineData(typeof(TreeListLookUpEditControl))]
+        [MemberData(nameof(Editors))]
         public void ReadOnlyStopsTheUserChangingTheValue(Type type)
         {
             var editor = Create(type);
@@ -54,15 +60,7 @@ namespace ControlTests
         }
 
         [Theory]
-        [InlineData(typeof(TextControl))]
-        [InlineData(typeof(ButtonEditControl))]
-        [InlineData(typeof(CheckControl))]
-        [InlineData(typeof(ComboControl))]
-        [InlineData(typeof(DateControl))]
-        [InlineData(typeof(NumberControl))]
-        [InlineData(typeof(RadioControl))]
-        [InlineData(typeof(TimeControl))]
-        [InlineData(typeof(TreeListLookUpEditControl))]
+        [MemberData(nameof(EditorsMovingOnEnter))]
         public void EnterMovesFocusToTheNextControl(Type type)
         {
             var editor = Create(type);
