@@ -23,11 +23,8 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
             View = new Button { Dock = DockStyle.Right, Width = 24, TabStop = false, Text = kind == ButtonPredefines.Combo ? "v" : "..." };
         }
-
-        public ButtonPredefines Kind { get; private set; }
 
         public bool Visible
         {

@@ -41,12 +41,7 @@ namespace DevExpress.XtraEditors.Registrator
     [AttributeUsage(AttributeTargets.Class)]
     public class UserRepositoryItemAttribute : Attribute
     {
-        public UserRepositoryItemAttribute(string registerMethodName)
-        {
-            RegisterMethodName = registerMethodName;
-        }
-
-        public string RegisterMethodName { get; private set; }
+        public UserRepositoryItemAttribute(string registerMethodName) { }
     }
 }
 
