@@ -143,20 +143,12 @@ namespace DevExpress.XtraEditors.Repository
 
         public override void Assign(RepositoryItem item)
         {
-            BeginUpdate();
-            try
-            {
-                base.Assign(item);
-                RepositoryItemTextEdit source = item as RepositoryItemTextEdit;
-                if (source == null) return;
-                MaxLength = source.MaxLength;
-                Mask.EditMask = source.Mask.EditMask;
-                Mask.UseMaskAsDisplayFormat = source.Mask.UseMaskAsDisplayFormat;
-            }
-            finally
-            {
-                EndUpdate();
-            }
+            base.Assign(item);
+            RepositoryItemTextEdit source = item as RepositoryItemTextEdit;
+            if (source == null) return;
+            MaxLength = source.MaxLength;
+            Mask.EditMask = source.Mask.EditMask;
+            Mask.UseMaskAsDisplayFormat = source.Mask.UseMaskAsDisplayFormat;
         }
 
         public override string GetDisplayText(FormatInfo format, object editValue)
