@@ -64,12 +64,12 @@ namespace ControlTests
         public void EnterMovesFocusToTheNextControl(Type type)
         {
             var editor = Create(type);
-            var next = new TextBox();
+            var next = new TextControl();
             using (var form = Ui.Show(editor, next))
             {
                 editor.Focus();
                 Ui.Press(form, Keys.Enter);
-                Assert.True(next.Focused);
+                Assert.True(Ui.Find<TextBox>(next).Focused);
             }
         }
 

@@ -54,13 +54,16 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows EditValue and Properties in the controls inside the editor.</summary>
         protected virtual void RefreshView() { }
 
-        /// <summary>Enter moves focus past the controls inside this editor to the next one that takes it.</summary>
+        /// <summary>
+        /// Enter moves focus past the controls inside this editor to the next one that takes it,
+        /// stepping into the next editor, which GetNextControl passes over, as Tab would.
+        /// </summary>
         protected void EditorKeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter || !EnterMoveNextControl) return;
             Form form = FindForm();
             Control next = this;
-            do next = form == null ? null : form.GetNextControl(next, true);
+            do next = form == null ? null : next != this && next is BaseEdit && next.HasChildren ? next.GetNextControl(next, true) : form.GetNextControl(next, true);
             while (next != null && (Contains(next) || !next.CanSelect || !next.TabStop));
             if (next == null) return;
             next.Select();
