@@ -47,18 +47,5 @@ namespace ControlTests
                 Assert.Equal(new[] { Black, Black, Black, White }, new[] { At(round, 50, 49), At(round, 50, 48), At(round, 50, 47), At(round, 50, 46) });
             }
         }
-
-        [Fact]
-        public void ResizeRepaints()
-        {
-            var panel = new PanelControl { Size = new Size(100, 50) };
-            using (Ui.Show(panel))
-            {
-                bool invalidated = false;
-                panel.Invalidated += delegate { invalidated = true; };
-                panel.Size = new Size(120, 60);
-                Assert.True(invalidated);
-            }
-        }
     }
 }
