@@ -74,6 +74,23 @@ namespace ControlTests
         }
 
         [Theory]
+        [InlineData(2, 1)]
+        [InlineData(null, 0)]
+        public void EnterMovesFocusToTheChosenRadioItemOrTheFirst(int? value, int focused)
+        {
+            var editor = Create(typeof(CheckControl));
+            var radio = new RadioControl();
+            foreach (var item in new[] { 1, 2, 3 }) radio.AppendItem(item, item.ToString());
+            radio.EditValue = value;
+            using (var form = Ui.Show(editor, radio))
+            {
+                editor.Focus();
+                Ui.Press(form, Keys.Enter);
+                Assert.True(radio.Controls[focused].Focused);
+            }
+        }
+
+        [Theory]
         [InlineData(typeof(TextControl), "abcdef")]
         [InlineData(typeof(MemoControl), "abcdef")]
         [InlineData(typeof(ButtonEditControl), "abcdef")]

@@ -270,10 +270,16 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemRadioGroup();
         }
 
+        /// <summary>Checks the chosen item; it, or the first item when none is chosen, is the group's tab stop.</summary>
         protected override void RefreshView()
         {
+            RadioButton place = null;
             foreach (RadioButton button in Controls)
-                button.Checked = Equals(((RadioGroupItem)button.Tag).Value, EditValue);
+            {
+                button.TabStop = button.Checked = Equals(((RadioGroupItem)button.Tag).Value, EditValue);
+                if (place == null || button.Checked) place = button;
+            }
+            if (place != null) place.TabStop = true;
         }
 
         protected override void OnLayout(LayoutEventArgs e)
