@@ -84,7 +84,7 @@ namespace WITH.Control
         {
             InitializeComponent();
 
-            this.Font = new System.Drawing.Font("Constants.DefaultFont", 9f);
+            this.Font = new System.Drawing.Font(Constants.DefaultFont, 9f);
             // Standard style lets the user type into the box as well as use its buttons.
             Properties.TextEditStyle = TextEditStyles.Standard;
             // Enter moves focus to the next control, as in the other boxes here.

@@ -69,10 +69,10 @@ namespace WITH.Control
         public ComboControl()
         {
             InitializeComponent();
-            this.Font = new System.Drawing.Font("Constants.DefaultFont", 9f);
+            this.Font = new System.Drawing.Font(Constants.DefaultFont, 9f);
             // The drop-down list has its own appearance, so its font is set apart from the box's
             // Font.
-            Properties.AppearanceDropDown.Font = new System.Drawing.Font("Constants.DefaultFont", 9f);
+            Properties.AppearanceDropDown.Font = new System.Drawing.Font(Constants.DefaultFont, 9f);
             // Enter moves focus on to the next control.
             this.EnterMoveNextControl = true;
         }

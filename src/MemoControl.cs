@@ -108,7 +108,7 @@ namespace WITH.Control
             InitializeComponent();
 
             // Set after InitializeComponent so it replaces the inherited font; size is 9 points.
-            this.Font = new System.Drawing.Font("Constants.DefaultFont", 9);
+            this.Font = new System.Drawing.Font(Constants.DefaultFont, 9);
         }
 
         #region User_Define_Function

@@ -103,7 +103,7 @@ namespace WITH.Control
             // least one button.
             this.Properties.Buttons[0].Visible = false;
             // Set after InitializeComponent so it replaces the inherited font; size is 9 points.
-            this.Font = new System.Drawing.Font("Constants.DefaultFont", 9);
+            this.Font = new System.Drawing.Font(Constants.DefaultFont, 9);
             // Enter moves focus to the next control instead of staying in the field.
             this.EnterMoveNextControl = true;
         }

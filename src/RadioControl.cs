@@ -85,7 +85,7 @@ namespace WITH.Control
             : base()
         {
             InitializeComponent();
-            this.Font = new System.Drawing.Font("Constants.DefaultFont", 9);
+            this.Font = new System.Drawing.Font(Constants.DefaultFont, 9);
             // Enter moves focus to the next control.
             this.EnterMoveNextControl = true;
 

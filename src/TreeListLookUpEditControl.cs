@@ -116,7 +116,7 @@ namespace WITH.Control
         {
             InitializeComponent();
 
-            this.Font = new Font("Constants.DefaultFont", 9F);
+            this.Font = new Font(Constants.DefaultFont, 9F);
 
             // Enter moves focus to the next control instead of staying in this editor.
             this.EnterMoveNextControl = true;

@@ -90,6 +90,12 @@ namespace ControlTests
             }
         }
 
+        [Fact]
+        public void MemoUsesTheDefaultFont()
+        {
+            Assert.Equal("맑은 고딕", new MemoControl().Font.OriginalFontName);
+        }
+
         [Theory]
         [InlineData(typeof(TextControl), "abcdef")]
         [InlineData(typeof(MemoControl), "abcdef")]
