@@ -86,15 +86,15 @@ namespace WITH.Control
             }
             else if (_selectMode == SelectMode.Default)
             {
-                return string.Format("{0:yyyyMMdd}", (DateTime)this.EditValue);
+                return string.Format("{0:yyyyMMdd}", Convert.ToDateTime(this.EditValue));
             }
             else if (_selectMode == SelectMode.Month)
             {
-                return string.Format("{0:yyyyMM}", (DateTime)this.EditValue);
+                return string.Format("{0:yyyyMM}", Convert.ToDateTime(this.EditValue));
             }
             else
             {
-                return string.Format("{0:yyyy}", (DateTime)this.EditValue);
+                return string.Format("{0:yyyy}", Convert.ToDateTime(this.EditValue));
             }
         }
 
