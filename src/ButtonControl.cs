@@ -146,7 +146,7 @@ namespace WITH.Control
                     case BUTTON_WORK_TYPE.ETC:
                         if (ImageOptions.ImageUri.Uri != "")
                             return;
-                        if (Text == "")
+                        if (Text != "")
                             return;
                         Text = "ETC";
                         sIconsName = "";

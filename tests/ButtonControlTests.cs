@@ -28,20 +28,20 @@ namespace ControlTests
         [Fact]
         public void EtcSetsItsCaptionAndImageUriOnlyOnce()
         {
-            var blank = new ButtonControl();
-            blank.__ButtonType = BUTTON_WORK_TYPE.ETC;
-            Assert.Equal("", blank.Text);
-            Assert.Equal("", blank.ImageOptions.ImageUri.Uri);
-
             var button = new ButtonControl { Text = "Run" };
             button.__ButtonType = BUTTON_WORK_TYPE.ETC;
-            Assert.Equal("ETC", button.Text);
-            Assert.Equal(";Size16x16;GrayScaled", button.ImageOptions.ImageUri.Uri);
+            Assert.Equal("Run", button.Text);
+            Assert.Equal("", button.ImageOptions.ImageUri.Uri);
+
+            var blank = new ButtonControl();
+            blank.__ButtonType = BUTTON_WORK_TYPE.ETC;
+            Assert.Equal("ETC", blank.Text);
+            Assert.Equal(";Size16x16;GrayScaled", blank.ImageOptions.ImageUri.Uri);
 
             // Once the uri is set, ETC leaves a later caption alone.
-            button.Text = "Run";
-            button.__ButtonType = BUTTON_WORK_TYPE.ETC;
-            Assert.Equal("Run", button.Text);
+            blank.Text = "";
+            blank.__ButtonType = BUTTON_WORK_TYPE.ETC;
+            Assert.Equal("", blank.Text);
         }
 
         [Fact]
