@@ -83,24 +83,25 @@ namespace WITH.Control
             switch (this.border_style)
             {
                 case LabelBorderStyle.None:
-                    g.FillRectangle(new SolidBrush(this.BackColor), 0, 0, this.Width, this.Height);
+                    g.FillRectangle(back, 0, 0, this.Width, this.Height);
                     break;
                 case LabelBorderStyle.Top:
                     LinearGradientBrush gr = new LinearGradientBrush(new Point(0, 0), new Point(0, this.Height), Color.White, Color.FromArgb(221, 217, 207));
                     g.FillRectangle(gr, 0, 0, Width, Height);
+                    gr.Dispose();
                     // Two one-pixel lines on rows 0 and 1 form a two-pixel top rule over the
                     // gradient.
                     g.DrawLine(p, new Point(0, 0), new Point(Width - 1, 0));
                     g.DrawLine(p, new Point(0, 1), new Point(Width - 1, 1));
                     break;
                 case LabelBorderStyle.Box:
-                    g.FillRectangle(new SolidBrush(this.BackColor), 0, 0, this.Width, this.Height);
+                    g.FillRectangle(back, 0, 0, this.Width, this.Height);
                     // Width - 1 and Height - 1 keep the right and bottom lines inside the panel:
                     // at 100 pixels wide the right edge lands on x = 99.
                     g.DrawRectangle(p, new Rectangle(0, 0, Width - 1, Height - 1));
                     break;
                 case LabelBorderStyle.RoundRectangle:
-                    g.FillRectangle(new SolidBrush(this.BackColor), 0, 0, this.Width, this.Height);
+                    g.FillRectangle(back, 0, 0, this.Width, this.Height);
                     Rectangle rect = new Rectangle(0, 0, Width - 1, Height - 1);
                     Size size = new Size(6, 6);                    
                     this.DrawRoundRectangle(g, p, rect, size);
@@ -138,8 +139,11 @@ namespace WITH.Control
             path.CloseFigure();
 
             // Filled before it is outlined so the outline stays on top.
-            g.FillPath(new SolidBrush(this.BackColor), path);
+            Brush fill = new SolidBrush(this.BackColor);
+            g.FillPath(fill, path);
             g.DrawPath(pen, path);
+            fill.Dispose();
+            path.Dispose();
         }
 
         private void NXPanel_SizeChanged(object sender, System.EventArgs e)
